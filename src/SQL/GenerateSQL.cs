@@ -5,7 +5,6 @@ using IxreZa.Properties;
 using System.Reflection;
 using System.Resources;
 using System.Data.SqlClient;
-using DiversityWorkbench.Forms;
 using DiversityWorkbench;
 using System.Collections.Specialized;
 

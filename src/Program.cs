@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using IxreZa.SQL;
+
+namespace IxreZa
+{
+    static class Program
+    {
+        /// <summary>
+        /// Starts the program with its main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormSQL());
+        }
+    }
+}
