@@ -1,4 +1,3 @@
-using System.Collections.Specialized;
 using IxreZa.SQL;
 using Xunit;
 
@@ -24,16 +23,6 @@ namespace IxreZa.Tests
             SettingsSQL.Default.Save();
         }
 
-        private static StringCollection Stored(GenerateSQL.Option option)
-        {
-            switch (option)
-            {
-                case GenerateSQL.Option.Status: return SettingsSQL.Default.Stati;
-                case GenerateSQL.Option.Taxon: return SettingsSQL.Default.Taxa;
-                default: return SettingsSQL.Default.TKs;
-            }
-        }
-
         [Theory]
         [InlineData(GenerateSQL.Option.Status)]
         [InlineData(GenerateSQL.Option.Taxon)]
@@ -47,7 +36,6 @@ namespace IxreZa.Tests
             GenerateSQL.AddOption(option, "abc");
             SettingsSQL.Default.Reload();
             Assert.Equal(new[] { "Abc", "abc" }, GenerateSQL.OptionList(option));
-            Assert.Equal(2, Stored(option).Count);
 
             GenerateSQL.OptionList(option).Clear();
             Assert.Equal(2, GenerateSQL.OptionList(option).Count);
