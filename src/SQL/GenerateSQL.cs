@@ -187,7 +187,7 @@ break;
                 SQL = "";
                 // Timings use datediff in whole seconds, so a step shorter than a second shows 0.
                 if (Optimize)
-                    SQL += "declare @Times table (Schritt varchar(50), SekundenSchritt int, SekundenGesamt int, Anzahl int); declare @Start datetime; declare @Step datetime;set @Start = (select getdate()); \r\n";
+                    SQL += "declare @Times table (Schritt varchar(50), SekundenSchritt int, SekundenGesamt int, Anzahl int); declare @Start datetime; declare @Step datetime;set @Start = (select getdate()); set @Step = @Start; \r\n";
                 // Taxon and status filters are applied only here. Later steps reach the same units
                 // by joining @UnitIDs. ProjectID is an int, so its text is digits only.
                 SQL += "declare @UnitIDs TABLE(IdentificationUnitID int primary key); insert into @UnitIDs(IdentificationUnitID) select distinct IdentificationUnitID from IdentificationUnit U inner join CollectionProject p on P.ProjectID = " + ProjectID.ToString() + " and U.CollectionSpecimenID = P.CollectionSpecimenID ";
@@ -210,22 +210,22 @@ break;
                 SQL += "\r\n";
 
                 if (Optimize)
-                    SQL += "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Unit' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, COUNT(*) as Anzahl from @UnitIDs;set @Step = (select getdate());\r\n";
+                    SQL += "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Unit' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, COUNT(*) as Anzahl from @UnitIDs;set @Step = (select getdate());\r\n";
                 // Specimens are derived from the filtered units, so finders are collected only for
                 // specimens that contribute rows to the export.
                 SQL += "declare @SpecimenIDs TABLE(CollectionSpecimenID int primary key); insert into @SpecimenIDs(CollectionSpecimenID) select distinct CollectionSpecimenID from IdentificationUnit U inner join @UnitIDs I on U.IdentificationUnitID = I.IdentificationUnitID; \r\n";
                 if (Optimize)
-                    SQL += "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Specimen' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, count(*) as Anzahl from @SpecimenIDs;set @Step = (select getdate());\r\n";
-                // RowNumber is the key the finder loop walks. Within one specimen, a lower
-                // RowNumber fills an earlier finder column.
-                SQL += "declare @Agents TABLE(RowNumber int primary key, CollectionSpecimenID int, CollectorsName nvarchar(255)) insert into @Agents(RowNumber, CollectionSpecimenID, CollectorsName) select ROW_NUMBER() OVER(Order by A.CollectionSpecimenID) AS RowNumber, A.CollectionSpecimenID, a.CollectorsName from CollectionAgent A inner join @SpecimenIDs S on A.CollectionSpecimenID = S.CollectionSpecimenID order by A.CollectionSpecimenID, A.CollectorsSequence; \r\n";
+                    SQL += "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Specimen' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, count(*) as Anzahl from @SpecimenIDs;set @Step = (select getdate());\r\n";
+                // RowNumber is the key the finder loop walks. Within one specimen, RowNumber follows
+                // CollectorsSequence, and a lower RowNumber fills an earlier finder column.
+                SQL += "declare @Agents TABLE(RowNumber int primary key, CollectionSpecimenID int, CollectorsName nvarchar(255)) insert into @Agents(RowNumber, CollectionSpecimenID, CollectorsName) select ROW_NUMBER() OVER(Order by A.CollectionSpecimenID, A.CollectorsSequence) AS RowNumber, A.CollectionSpecimenID, a.CollectorsName from CollectionAgent A inner join @SpecimenIDs S on A.CollectionSpecimenID = S.CollectionSpecimenID order by A.CollectionSpecimenID, A.CollectorsSequence; \r\n";
                 if (Optimize)
-                    SQL += "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Agents' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, count(*) as Anzahl from @Agents;set @Step = (select getdate());\r\n";
+                    SQL += "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Agents' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, count(*) as Anzahl from @Agents;set @Step = (select getdate());\r\n";
                 // One row per specimen that has at least one agent. Specimens without agents have
                 // no row here, so the left join in the export leaves Finder1 to Finder3 null.
                 SQL += "declare @Finder TABLE(CollectionSpecimenID int primary key, Finder1 nvarchar(255) NULL, Finder2 nvarchar(255) NULL, Finder3 nvarchar(255) NULL); insert into @Finder(CollectionSpecimenID) select distinct CollectionSpecimenID from @Agents; \r\n";
                 if (Optimize)
-                    SQL += "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Finder' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, count(*) as Anzahl from @Agents;set @Step = (select getdate());\r\n";
+                    SQL += "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Finder' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, count(*) as Anzahl from @Finder;set @Step = (select getdate());\r\n";
                 // Each pass takes the specimen with the lowest ID and copies up to three of its
                 // agents, by ascending RowNumber, into Finder1, Finder2 and Finder3. It then
                 // deletes all of that specimen's remaining agents. Each pass empties one specimen,
@@ -234,8 +234,8 @@ break;
                 SQL += "declare @CollectionSpecimenID int; declare @RowNumber int; declare @Count int; declare @c int; declare @i int; set @i = (select COUNT(*) from @Agents); while @i > 0 begin set @CollectionSpecimenID = (select min(CollectionSpecimenID) from @Agents) set @Count = (select count(*) from @Agents A where A.CollectionSpecimenID = @CollectionSpecimenID) if (@Count > 3) begin set @Count = 3 end set @c = 0; while @c < @Count begin set @RowNumber = (select min(RowNumber) from @Agents A where A.CollectionSpecimenID = @CollectionSpecimenID) set @c = @c + 1 if @c = 1 begin Update F set Finder1 = A.CollectorsName from @Finder F, @Agents A where F.CollectionSpecimenID = @CollectionSpecimenID and A.RowNumber = @RowNumber end if @c = 2 begin Update F set Finder2 = A.CollectorsName from @Finder F, @Agents A where F.CollectionSpecimenID = @CollectionSpecimenID and A.RowNumber = @RowNumber end if @c = 3 begin Update F set Finder3 = A.CollectorsName from @Finder F, @Agents A where F.CollectionSpecimenID = @CollectionSpecimenID and A.RowNumber = @RowNumber end delete A from @Agents A where A.CollectionSpecimenID = @CollectionSpecimenID and A.RowNumber = @RowNumber end delete A from @Agents A where A.CollectionSpecimenID = @CollectionSpecimenID set @i = (select COUNT(*) from @Agents) end; \r\n";
                 if (Optimize)
                 {
-                    SQL += "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Finder 1 - 3' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, count(*) as Anzahl from @Agents;set @Step = (select getdate());\r\n" +
-        "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Fehlende akzeptierte Namen' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, count(*) as Anzahl " +
+                    SQL += "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Finder 1 - 3' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, count(*) as Anzahl from @Finder;set @Step = (select getdate());\r\n" +
+        "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Fehlende akzeptierte Namen' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, count(*) as Anzahl " +
                     "FROM " +
                     "[CollectionEvent] AS A1_E " +
                     "INNER JOIN [CollectionEventLocalisation] AS A2_EL ON A2_EL.CollectionEventID = A1_E.CollectionEventID AND A2_EL.LocalisationSystemID = '3' ";
@@ -346,7 +346,7 @@ break;
                     "LEFT OUTER JOIN [CollectionSpecimenReference] AS C3_R ON C3_R.CollectionSpecimenID = C0_S.CollectionSpecimenID AND C3_R.IdentificationUnitID IS NULL " +
                     "INNER JOIN [IdentificationUnit] AS E0_U ON E0_U.CollectionSpecimenID = C0_S.CollectionSpecimenID " +
                     "inner join @UnitIDs AS U on U.IdentificationUnitID = E0_U.IdentificationUnitID " +
-                    "LEFT OUTER JOIN [Identification] AS E1_I ON E1_I.CollectionSpecimenID = E0_U.CollectionSpecimenID AND E1_I.IdentificationUnitID = E0_U.IdentificationUnitID AND exists(select * from [dbo].[Identification] L where E1_I.CollectionSpecimenID = L.CollectionSpecimenID and E1_I.IdentificationUnitID = L.IdentificationUnitID group by L.CollectionSpecimenID, L.IdentificationUnitID having E1_I.IdentificationSequence > max(L.IdentificationSequence)) " +
+                    "LEFT OUTER JOIN [Identification] AS E1_I ON E1_I.CollectionSpecimenID = E0_U.CollectionSpecimenID AND E1_I.IdentificationUnitID = E0_U.IdentificationUnitID AND exists(select * from [dbo].[Identification] L where E1_I.CollectionSpecimenID = L.CollectionSpecimenID and E1_I.IdentificationUnitID = L.IdentificationUnitID group by L.CollectionSpecimenID, L.IdentificationUnitID having E1_I.IdentificationSequence = max(L.IdentificationSequence)) " +
                     "LEFT OUTER JOIN [Identification] AS E1_IF ON E1_IF.CollectionSpecimenID = E0_U.CollectionSpecimenID AND E1_IF.IdentificationUnitID = E0_U.IdentificationUnitID AND exists(select * from [dbo].[Identification] L where E1_IF.CollectionSpecimenID = L.CollectionSpecimenID and E1_IF.IdentificationUnitID = L.IdentificationUnitID group by L.CollectionSpecimenID, L.IdentificationUnitID having E1_IF.IdentificationSequence = min(L.IdentificationSequence)) " +
                     "LEFT OUTER JOIN [Identification] AS E1_IL ON E1_IL.CollectionSpecimenID = E0_U.CollectionSpecimenID AND E1_IL.IdentificationUnitID = E0_U.IdentificationUnitID AND exists(select * from [dbo].[Identification] L where E1_IL.CollectionSpecimenID = L.CollectionSpecimenID and E1_IL.IdentificationUnitID = L.IdentificationUnitID group by L.CollectionSpecimenID, L.IdentificationUnitID having E1_IL.IdentificationSequence = max(L.IdentificationSequence)) " +
                     "LEFT OUTER JOIN " +
@@ -364,7 +364,7 @@ break;
                 // The last timing step counts the rows in #TEST, and @Times is returned as the
                 // final result set.
                 if (Optimize)
-                    SQL += "set @Step = (select getdate()); insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Query' as Step, datediff(s, @Start, @Step) as SecondsStep, datediff(s, @Start, @Step) as SecondsTotal, count(*) as Anzahl from #TEST;select * from @Times";
+                    SQL += "insert @Times (Schritt, SekundenSchritt, SekundenGesamt, Anzahl) select 'Query' as Step, datediff(s, @Step, getdate()) as SecondsStep, datediff(s, @Start, getdate()) as SecondsTotal, count(*) as Anzahl from #TEST;select * from @Times";
 
                 return SQL;
             }

@@ -62,6 +62,8 @@ namespace IxreZa.Tests
             string SQL = GenerateSQL.SqlExportQuery(42);
             Assert.Contains("P.ProjectID = 42 ", SQL);
             Assert.DoesNotContain(" in (", SQL.ToLower());
+            Assert.Contains("ROW_NUMBER() OVER(Order by A.CollectionSpecimenID, A.CollectorsSequence)", SQL);
+            Assert.Contains("having E1_I.IdentificationSequence = max(L.IdentificationSequence)", SQL);
 
             GenerateSQL.AddOption(GenerateSQL.Option.Taxon, "Poa");
             GenerateSQL.AddOption(GenerateSQL.Option.Status, "falsch");
