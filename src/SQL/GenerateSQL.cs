@@ -137,11 +137,11 @@ namespace IxreZa.SQL
 
         /// <summary>
         /// Joins the entries of one list with ", " for use inside an SQL IN (...). With
-        /// IncludeHyphens each entry is quoted and embedded quotes are doubled, so Poa and a'b give
+        /// IncludeQuotes each entry is quoted and embedded quotes are doubled, so Poa and a'b give
         /// 'Poa', 'a''b'. A null entry becomes ''. An empty or missing list gives "", which callers
         /// read as no filter.
         /// </summary>
-        public static string OptionForSQL(Option option, bool IncludeHyphens = true)
+        public static string OptionForSQL(Option option, bool IncludeQuotes = true)
         {
             string SQL = "";
 
@@ -164,7 +164,7 @@ break;
                 {
                     if (SQL.Length > 0)
                         SQL += ", ";
-                    if (IncludeHyphens)
+                    if (IncludeQuotes)
                         SQL += "'" + (Display ?? "").Replace("'", "''") + "'";
                     else
                         SQL += Display;
