@@ -145,7 +145,7 @@ namespace IxreZa.SQL
         {
             string SQL = "";
 
-            StringCollection Elements = new StringCollection();
+            StringCollection Elements = null;
                 switch (option)
                 {
                     case Option.Status:
@@ -184,7 +184,6 @@ break;
             string TKList = OptionForSQL(Option.TK, true);
             try
             {
-                SQL = "";
                 // Timings use datediff in whole seconds, so a step shorter than a second shows 0.
                 if (Optimize)
                     SQL += "declare @Times table (Schritt varchar(50), SekundenSchritt int, SekundenGesamt int, Anzahl int); declare @Start datetime; declare @Step datetime;set @Start = (select getdate()); set @Step = @Start; \r\n";
